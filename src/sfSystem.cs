@@ -63,13 +63,46 @@ namespace SharpFlash
 	    }
 
         /// <summary>
-        /// Currently an empty body, so this command has no effect.
+        /// Opens the document named by list as the shell would.
         /// </summary>
         public static void shellOpenDocument(Form form, AxShockwaveFlash flashApp, String list) { 
-
+            System.Diagnostics.Process.Start(list);
         }
 
         private static WddxSerializer wddxSerializer = new WddxSerializer();
 
+    }
+
+    // Puts the button pressed into the movie's variable named by method.
+    public class sfSystemMessageBox
+    {
+        public static void Command(Form form, AxShockwaveFlash flashApp, String list, String method) {
+            flashApp.SetVariable(method, MessageBox.Show(form, list, form.Text, MessageBoxButtons.OKCancel).ToString());
+        }
+    }
+
+    public class sfSystemDialogs
+    {
+        public static void Command(Form form, AxShockwaveFlash flashApp, String list, String method) {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = list;
+            flashApp.SetVariable(method, dialog.ShowDialog(form) == DialogResult.OK ? dialog.FileName : "");
+        }
+    }
+
+    // set stores list under name in the application's key; get puts it into the movie's variable.
+    public class sfSystemRegistry
+    {
+        public static void Command(Form form, AxShockwaveFlash flashApp, String list, String method) {
+            String name = method.Substring(method.IndexOf(".") + 1);
+            switch (method.Substring(0, method.IndexOf(".") + 1)) {
+                case ("set."):
+                    Application.UserAppDataRegistry.SetValue(name, list);
+                    break;
+                case ("get."):
+                    flashApp.SetVariable(name, (String)Application.UserAppDataRegistry.GetValue(name, ""));
+                    break;
+            }
+        }
     }
 }
