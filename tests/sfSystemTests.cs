@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
 using AxShockwaveFlashObjects;
@@ -13,14 +12,14 @@ namespace SharpFlash
 
         [Fact]
         public void MessageBoxEscape() {
-            Process.Start("xdotool", "sleep 2 key Escape");
+            Process.Start("xdotool", "search --sync --name Cancel sleep 1 key Escape");
             sfSystem.Command(form, flashApp, "", "MessageBox.show");
             Assert.Equal("Cancel", flashApp["show"]);
         }
 
         [Fact]
         public void DialogsTypedPath() {
-            Process.Start("xdotool", "sleep 2 type --terminator ; /etc/hosts ; key Return");
+            Process.Start("xdotool", "search --sync --name File sleep 1 type \"/etc/hosts\r\"");
             sfSystem.Command(form, flashApp, "", "Dialogs.openFile");
             Assert.Equal("/etc/hosts", flashApp["openFile"]);
         }
@@ -34,7 +33,7 @@ namespace SharpFlash
 
         [Fact]
         public void ShellOpenMissing() {
-            Assert.Throws<Win32Exception>(() => sfSystem.Command(form, flashApp, "/none", "shellOpenDocument"));
+            Assert.Throws<System.ComponentModel.Win32Exception>(() => sfSystem.Command(form, flashApp, "/none", "shellOpenDocument"));
         }
     }
 }
